@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualBasic;
 using System.IO;
 
 
@@ -108,9 +107,8 @@ namespace Ejecutable_Examen
                 {
                     Console.BackgroundColor = ConsoleColor.Green;
                     Console.ForegroundColor = ConsoleColor.Black;
-                    // Integer parsing allows leading whitespace, so the tab is ignored and the
-                    // index is just CADA_NOTA, from 0 to 5. Index 5 prints the average.
-                    Console.Write(notas[Convert.ToInt32("\t"+ Convert.ToString(CADA_NOTA)), NOTAS] +"\t\t█");
+                    // CADA_NOTA runs from 0 to 5. Index 5 prints the average.
+                    Console.Write(notas[CADA_NOTA, NOTAS] +"\t\t█");
                     CADA_NOTA = CADA_NOTA + 1;
                 } while (CADA_NOTA <= 5);
                 Console.WriteLine();
@@ -311,7 +309,7 @@ namespace Ejecutable_Examen
                 do
                 {
                   
-                    Console.Write(notas[Convert.ToInt32("\t" + Convert.ToString(CADA_NOTA)), NOTAS] + "\t\t█");
+                    Console.Write(notas[CADA_NOTA, NOTAS] + "\t\t█");
                     CADA_NOTA = CADA_NOTA + 1;
                 } while (CADA_NOTA <= 5);
                 Console.WriteLine();
