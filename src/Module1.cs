@@ -29,13 +29,11 @@ namespace Ejecutable_Examen
             } while (DATO <= 14);
             Console.WriteLine();
             POS = 15 - 1;
-            int loopTo = POS;
             // Each pass of this bubble sort carries the largest remaining name to the end, so the
             // inner bound shrinks by one each time. With 15 names that makes 14 passes.
-            for (int I = 1; I <= loopTo; I++)
+            for (int I = 1; I <= POS; I++)
             {
-                int loopTo1 = POS - I;
-                for (int O = 0; O <= loopTo1; O++)
+                for (int O = 0; O <= POS - I; O++)
                 {
                     // Ordinal comparison sorts by character code, so uppercase sorts before
                     // lowercase and accented letters sort after plain ASCII ones. A null name
