@@ -74,7 +74,7 @@ namespace Ejecutable_Examen
                 } while (CLASES <= 4);
                 // The average is the plain mean of the five grades. For example, 80, 90, 70, 60
                 // and 100 give 400 / 5 = 80. Decimal keeps results such as 81.4 exact.
-                notas[5, NOTAS] = ((notas[0, NOTAS] + notas[1, NOTAS]) + notas[2, NOTAS] + notas[3, NOTAS] 
+                notas[5, NOTAS] = (notas[0, NOTAS] + notas[1, NOTAS] + notas[2, NOTAS] + notas[3, NOTAS] 
                     + notas[4, NOTAS]) / 5M;
                 NOTAS = NOTAS + 1;
             } while (NOTAS <= 14);
@@ -189,7 +189,7 @@ namespace Ejecutable_Examen
             Console.WriteLine("La Nota Ha Sido Corregida");
             Console.WriteLine();
             // Recomputed here so that row 5 matches the new grades.
-            notas[5, INDENTIFICADOR - 1] = ((notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1]) + notas[2, INDENTIFICADOR - 1] 
+            notas[5, INDENTIFICADOR - 1] = (notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1] + notas[2, INDENTIFICADOR - 1] 
                 + notas[3, INDENTIFICADOR - 1] + notas[4, INDENTIFICADOR - 1]) / 5M;
         
         }
@@ -279,7 +279,7 @@ namespace Ejecutable_Examen
             Console.WriteLine("El Dato Ha Sido Corregido");
             Console.WriteLine();
             // Runs on every path, so the average always reflects the current grades.
-            notas[5, INDENTIFICADOR - 1] = ((notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1]) 
+            notas[5, INDENTIFICADOR - 1] = (notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1] 
                 + notas[2, INDENTIFICADOR - 1] + notas[3, INDENTIFICADOR - 1] + notas[4, INDENTIFICADOR - 1]) / 5M;
         }
 
