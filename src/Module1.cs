@@ -84,7 +84,7 @@ namespace Ejecutable_Examen
         /// Prints each student's five grades and average. The console colours set here stay in
         /// effect after the method returns.
         /// </summary>
-        public static void mostar() 
+        public static void mostrar() 
         {
             Console.WriteLine();
             Console.WriteLine("Las Notas Ingresadas Son: ");
@@ -118,7 +118,7 @@ namespace Ejecutable_Examen
         /// The name typed by the user replaces the name at that position. The list is not re-sorted
         /// afterwards.
         /// </summary>
-        public static void modificard()
+        public static void modificarnombre()
         {
             int INDENTIFICADOR;
             int CONTADOR = 0;
@@ -151,7 +151,7 @@ namespace Ejecutable_Examen
         /// Replaces all five grades of one student. The average is recomputed only after the fifth
         /// grade has been read.
         /// </summary>
-        public static void modificardnota()
+        public static void modificarnotas()
         {
             Console.WriteLine();
             Console.WriteLine("Nombres De Los Alumnos... ");
@@ -197,7 +197,7 @@ namespace Ejecutable_Examen
         /// <summary>
         /// Changes a single grade chosen by student number and subject number from 1 to 5.
         /// </summary>
-        public static void midificarunanota() 
+        public static void modificarunanota() 
         {
             Console.WriteLine();
             Console.WriteLine("Nombres De Los Alumnos");
@@ -287,7 +287,7 @@ namespace Ejecutable_Examen
         /// Shows the table and then writes it to a .csv file under a fixed folder, named by the
         /// user.
         /// </summary>
-        public static void exel() 
+        public static void excel() 
         {
 
             string RUTA = @"C:\programacion\";
@@ -391,27 +391,27 @@ namespace Ejecutable_Examen
                         }
                     case 3:
                         {
-                            mostar();
+                            mostrar();
                             break;
                         }
                     case 4:
                         {
-                            modificard();
+                            modificarnombre();
                             break;
                         }
                     case 5:
                         {
-                            modificardnota();
+                            modificarnotas();
                             break;
                         }
                     case 6:
                         {
-                            midificarunanota();
+                            modificarunanota();
                             break;
                         }
                     case 7:
                         {
-                            exel();
+                            excel();
                             break;
                         }
                     case 8:

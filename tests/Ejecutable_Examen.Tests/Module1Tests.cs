@@ -34,7 +34,7 @@ namespace Ejecutable_Examen.Tests
             Correr(notas, Module1.ingresarnota);
         }
 
-        // Console.ReadKey, which ends Main and exel, reads the real console, and .NET throws there
+        // Console.ReadKey, which ends Main and excel, reads the real console, and .NET throws there
         // while the test run's standard input is redirected.
         static Action HastaReadKey(Action accion) => () => Assert.Throws<InvalidOperationException>(accion);
 
@@ -44,7 +44,7 @@ namespace Ejecutable_Examen.Tests
         // The rows of option 3's table, after its header.
         static string[] Tabla()
         {
-            var lineas = Correr("", Module1.mostar).Split(Environment.NewLine);
+            var lineas = Correr("", Module1.mostrar).Split(Environment.NewLine);
             var cabecera = Array.FindIndex(lineas, l => l.StartsWith("Nombres\t"));
             return lineas.Skip(cabecera + 1).Take(15).ToArray();
         }
@@ -66,54 +66,54 @@ namespace Ejecutable_Examen.Tests
         }
 
         [Fact]
-        public void Mostar_MuestraCabeceraYUnaFilaPorAlumno()
+        public void Mostrar_MuestraCabeceraYUnaFilaPorAlumno()
         {
             Preparar();
-            var lineas = Correr("", Module1.mostar).Split(Environment.NewLine);
+            var lineas = Correr("", Module1.mostrar).Split(Environment.NewLine);
             Assert.Contains("Nombres\t        █Física General █Estadística    █Calculo        █Contabilidad   █Programación 1 █Promedio       ", lineas);
             Assert.Equal(15, lineas.Count(l => l.Split('█').Length == 8));
             Assert.Contains(Fila("Óscar", 50, 50, 50, 50, 50, 50), lineas);
         }
 
         [Fact]
-        public void Modificard_CambiaElNombreElegidoSinOrdenarDeNuevo()
+        public void ModificarNombre_CambiaElNombreElegidoSinOrdenarDeNuevo()
         {
             Preparar();
-            Correr("3\nAaron\n", Module1.modificard);
+            Correr("3\nAaron\n", Module1.modificarnombre);
             var nombres = Tabla().Select(f => f.Split('\t')[0]).ToArray();
             Assert.Equal("Bruno", nombres[0]);
             Assert.Equal("Aaron", nombres[2]);
         }
 
         [Fact]
-        public void ModificardNota_CambiaLasCincoNotasYElPromedio()
+        public void ModificarNotas_CambiaLasCincoNotasYElPromedio()
         {
             Preparar();
-            Correr("2\n10\n20\n30\n40\n55\n", Module1.modificardnota);
+            Correr("2\n10\n20\n30\n40\n55\n", Module1.modificarnotas);
             Assert.Equal(Fila("Luis", 10, 20, 30, 40, 55, 31), Tabla()[1]);
         }
 
         [Fact]
-        public void MidificarUnaNota_CambiaSoloLaClaseElegida()
+        public void ModificarUnaNota_CambiaSoloLaClaseElegida()
         {
             Preparar();
-            Correr("1\n3\n100\n", Module1.midificarunanota);
+            Correr("1\n3\n100\n", Module1.modificarunanota);
             Assert.Equal(Fila("Bruno", 80, 90, 100, 60, 100, 86), Tabla()[0]);
 
             // A subject number outside 1-5 reads no grade and changes nothing.
-            Correr("1\n7\n", Module1.midificarunanota);
+            Correr("1\n7\n", Module1.modificarunanota);
             Assert.Equal(Fila("Bruno", 80, 90, 100, 60, 100, 86), Tabla()[0]);
         }
 
         [Fact]
-        public void Exel_EscribeLaTablaEnElArchivo()
+        public void Excel_EscribeLaTablaEnElArchivo()
         {
             Preparar();
             var nombre = "prueba_" + Guid.NewGuid().ToString("N");
             var ruta = @"C:\programacion\" + nombre + ".csv";
             try
             {
-                Correr(nombre + "\n", HastaReadKey(Module1.exel));
+                Correr(nombre + "\n", HastaReadKey(Module1.excel));
                 var esperado = "Nombre ; Física General ; Estadística ; Calculo ; Contabilidad ; Programación 1 ; Promedio ; \r"
                     + "Bruno;80;90;70;60;100;80;\r" + "Luis;81;82;83;84;79;81.8;\r"
                     + string.Concat(Ordenados.Skip(2).Select(n => n + ";50;50;50;50;50;50;\r"));
