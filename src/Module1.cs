@@ -120,7 +120,7 @@ namespace Ejecutable_Examen
         /// </summary>
         public static void modificarnombre()
         {
-            int INDENTIFICADOR;
+            int IDENTIFICADOR;
             int CONTADOR = 0;
             do
             {
@@ -139,9 +139,9 @@ namespace Ejecutable_Examen
             // The user types the 1-based number shown in the list, and subtracting one gives the
             // array index. Any number outside 1-15 throws IndexOutOfRangeException, and
             // non-numeric text throws FormatException.
-            INDENTIFICADOR =Convert.ToInt32(Console.ReadLine());
+            IDENTIFICADOR =Convert.ToInt32(Console.ReadLine());
             Console.WriteLine(" Que Nombre Es Correcto... ");
-            NOMBRES[INDENTIFICADOR - 1] = Console.ReadLine();
+            NOMBRES[IDENTIFICADOR - 1] = Console.ReadLine();
             Console.WriteLine("El Nombre Ha Sido Corregido");
             Console.WriteLine();
             Console.WriteLine();
@@ -156,7 +156,7 @@ namespace Ejecutable_Examen
             Console.WriteLine();
             Console.WriteLine("Nombres De Los Alumnos... ");
             Console.WriteLine();
-            int INDENTIFICADOR;
+            int IDENTIFICADOR;
             int CONTADOR  = 0;
             do
             {
@@ -172,25 +172,25 @@ namespace Ejecutable_Examen
             Console.WriteLine();
             Console.WriteLine("* Para Seleccionar Un Alumno Debe De Presionar Un Número Que Le Aparece A La Al Lado Del Nombre * ");
             Console.WriteLine();
-            INDENTIFICADOR = Convert.ToInt32(Console.ReadLine());
+            IDENTIFICADOR = Convert.ToInt32(Console.ReadLine());
             Console.WriteLine("Que Notas Son Las Correcta... ");
             Console.WriteLine("Fisica General");
-            notas[0, INDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
+            notas[0, IDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
             Console.WriteLine("Estadistica");
-            notas[1, INDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
+            notas[1, IDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
             Console.WriteLine("Calculo");
-            notas[2, INDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
+            notas[2, IDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
             Console.WriteLine("Contabilidad");
-            notas[3, INDENTIFICADOR - 1] = 
+            notas[3, IDENTIFICADOR - 1] = 
                 Convert.ToDecimal(Console.ReadLine());
             Console.WriteLine("Programación 1");
-            notas[4, INDENTIFICADOR  - 1] = 
+            notas[4, IDENTIFICADOR  - 1] = 
                 Convert.ToDecimal(Console.ReadLine());
             Console.WriteLine("La Nota Ha Sido Corregida");
             Console.WriteLine();
             // Recomputed here so that row 5 matches the new grades.
-            notas[5, INDENTIFICADOR - 1] = (notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1] + notas[2, INDENTIFICADOR - 1] 
-                + notas[3, INDENTIFICADOR - 1] + notas[4, INDENTIFICADOR - 1]) / 5M;
+            notas[5, IDENTIFICADOR - 1] = (notas[0, IDENTIFICADOR - 1] + notas[1, IDENTIFICADOR - 1] + notas[2, IDENTIFICADOR - 1] 
+                + notas[3, IDENTIFICADOR - 1] + notas[4, IDENTIFICADOR - 1]) / 5M;
         
         }
 
@@ -202,23 +202,23 @@ namespace Ejecutable_Examen
             Console.WriteLine();
             Console.WriteLine("Nombres De Los Alumnos");
             Console.WriteLine();
-            int INDENTIFICADOR;
-            int CONTADO = 0;
+            int IDENTIFICADOR;
+            int CONTADOR = 0;
             int CLASE;
             do
             {
                 Console.BackgroundColor = ConsoleColor.Black;
                 Console.ForegroundColor = ConsoleColor.Blue;
-                Console.WriteLine((CONTADO + 1) + " " + NOMBRES[CONTADO]);
+                Console.WriteLine((CONTADOR + 1) + " " + NOMBRES[CONTADOR]);
                 Console.BackgroundColor = ConsoleColor.Black;
                 Console.ForegroundColor = ConsoleColor.White;
-                CONTADO = CONTADO + 1;
-            } while (CONTADO <= 14);
+                CONTADOR = CONTADOR + 1;
+            } while (CONTADOR <= 14);
             Console.WriteLine("De Que Alumno Desea Modificar Nota...");
             Console.WriteLine();
             Console.WriteLine("* Para Seleccionar Un Alumno Debe De Presionar Un Número Que Le Aparece A La Al Lado Del Nombre * ");
             Console.WriteLine();
-            INDENTIFICADOR = Convert.ToInt32(Console.ReadLine());
+            IDENTIFICADOR = Convert.ToInt32(Console.ReadLine());
             Console.WriteLine("De Que Clase Desea Modificar Notas...");
             Console.WriteLine();
             Console.BackgroundColor = ConsoleColor.Black;
@@ -237,21 +237,21 @@ namespace Ejecutable_Examen
             if (CLASE == 1)
             {
                 Console.WriteLine("Escriba La Nota Por La Que La Desea Cambiar ");
-                notas[0, INDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
+                notas[0, IDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
             }
             else
             {
                 if (CLASE == 2)
                 {
                     Console.WriteLine("Escriba La Nota Por La Que La Desea Cambiar ");
-                    notas[1, INDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
+                    notas[1, IDENTIFICADOR - 1] = Convert.ToDecimal(Console.ReadLine());
                 }
                 else
                 {
                     if (CLASE == 3)
                     {
                         Console.WriteLine("Escriba La Nota Por La Que La Desea Cambiar ");
-                        notas[2, INDENTIFICADOR - 1] = 
+                        notas[2, IDENTIFICADOR - 1] = 
                             Convert.ToDecimal(Console.ReadLine());
                     }
                     else
@@ -259,7 +259,7 @@ namespace Ejecutable_Examen
                         if (CLASE == 4)
                         {
                             Console.WriteLine("Escriba La Nota Por La Que La Desea Cambiar ");
-                            notas[3, INDENTIFICADOR - 1] = 
+                            notas[3, IDENTIFICADOR - 1] = 
                                 Convert.ToDecimal(Console.ReadLine());
                         }
                         else
@@ -269,7 +269,7 @@ namespace Ejecutable_Examen
                             if (CLASE == 5)
                             {
                                 Console.WriteLine("Escriba La Nota Por La Que La Desea Cambiar ");
-                                notas[4, INDENTIFICADOR - 1] = 
+                                notas[4, IDENTIFICADOR - 1] = 
                                     Convert.ToDecimal(Console.ReadLine());
                             }
                         }
@@ -279,8 +279,8 @@ namespace Ejecutable_Examen
             Console.WriteLine("El Dato Ha Sido Corregido");
             Console.WriteLine();
             // Runs on every path, so the average always reflects the current grades.
-            notas[5, INDENTIFICADOR - 1] = (notas[0, INDENTIFICADOR - 1] + notas[1, INDENTIFICADOR - 1] 
-                + notas[2, INDENTIFICADOR - 1] + notas[3, INDENTIFICADOR - 1] + notas[4, INDENTIFICADOR - 1]) / 5M;
+            notas[5, IDENTIFICADOR - 1] = (notas[0, IDENTIFICADOR - 1] + notas[1, IDENTIFICADOR - 1] 
+                + notas[2, IDENTIFICADOR - 1] + notas[3, IDENTIFICADOR - 1] + notas[4, IDENTIFICADOR - 1]) / 5M;
         }
 
         /// <summary>
