@@ -58,26 +58,26 @@ namespace Ejecutable_Examen
         /// </summary>
         public static void ingresarnota()
         {
-            int NOTAS = 0;
+            int ALUMNO = 0;
             do
             {
                 int CLASES = 0;
                 do
                 {
-                    Console.WriteLine("Ingrese Nota De  *" + NOMBRES[NOTAS] + "*  De La Clase De " + datos[CLASES] + "...");
+                    Console.WriteLine("Ingrese Nota De  *" + NOMBRES[ALUMNO] + "*  De La Clase De " + datos[CLASES] + "...");
                 
                     // Convert.ToDecimal parses with the current culture's decimal separator and
                     // throws FormatException on text that is not a number. A null from end of
                     // input becomes 0.
-                    notas[CLASES, NOTAS] = Convert.ToDecimal(Console.ReadLine());
+                    notas[CLASES, ALUMNO] = Convert.ToDecimal(Console.ReadLine());
                     CLASES = CLASES + 1;
                 } while (CLASES <= 4);
                 // The average is the plain mean of the five grades. For example, 80, 90, 70, 60
                 // and 100 give 400 / 5 = 80. Decimal keeps results such as 81.4 exact.
-                notas[5, NOTAS] = (notas[0, NOTAS] + notas[1, NOTAS] + notas[2, NOTAS] + notas[3, NOTAS] 
-                    + notas[4, NOTAS]) / 5M;
-                NOTAS = NOTAS + 1;
-            } while (NOTAS <= 14);
+                notas[5, ALUMNO] = (notas[0, ALUMNO] + notas[1, ALUMNO] + notas[2, ALUMNO] + notas[3, ALUMNO] 
+                    + notas[4, ALUMNO]) / 5M;
+                ALUMNO = ALUMNO + 1;
+            } while (ALUMNO <= 14);
         }
 
         /// <summary>
@@ -92,26 +92,26 @@ namespace Ejecutable_Examen
             Console.BackgroundColor = ConsoleColor.White;
             Console.ForegroundColor = ConsoleColor.Black;
             Console.WriteLine("Nombres\t        █Física General █Estadística    █Calculo        █Contabilidad   █Programación 1 █Promedio       ");
-            int NOTAS = 0;
+            int ALUMNO = 0;
             do
             {
                 Console.BackgroundColor = ConsoleColor.Yellow;
                 Console.ForegroundColor = ConsoleColor.Black;
                 // Two tabs after the name line the cells up with the header only while names stay
                 // short. Longer names push the row out of alignment.
-                Console.Write(NOMBRES[NOTAS] + "\t\t█");
+                Console.Write(NOMBRES[ALUMNO] + "\t\t█");
                 int CADA_NOTA = 0;
                 do
                 {
                     Console.BackgroundColor = ConsoleColor.Green;
                     Console.ForegroundColor = ConsoleColor.Black;
                     // CADA_NOTA runs from 0 to 5. Index 5 prints the average.
-                    Console.Write(notas[CADA_NOTA, NOTAS] +"\t\t█");
+                    Console.Write(notas[CADA_NOTA, ALUMNO] +"\t\t█");
                     CADA_NOTA = CADA_NOTA + 1;
                 } while (CADA_NOTA <= 5);
                 Console.WriteLine();
-                NOTAS = NOTAS + 1;
-            } while (NOTAS <= 14);
+                ALUMNO = ALUMNO + 1;
+            } while (ALUMNO <= 14);
         }
 
         /// <summary>
@@ -299,54 +299,54 @@ namespace Ejecutable_Examen
             Console.WriteLine();
             Console.WriteLine("Nombres\t        █Física General █Estadística    █Calculo        █Contabilidad" +
                 "   █Programación 1 █Promedio       ");
-            int NOTAS = 0;
+            int ALUMNO = 0;
             do
             {
-                Console.Write(NOMBRES[NOTAS] + "\t\t█");
+                Console.Write(NOMBRES[ALUMNO] + "\t\t█");
                 int CADA_NOTA = 0;
                 do
                 {
                   
-                    Console.Write(notas[CADA_NOTA, NOTAS] + "\t\t█");
+                    Console.Write(notas[CADA_NOTA, ALUMNO] + "\t\t█");
                     CADA_NOTA = CADA_NOTA + 1;
                 } while (CADA_NOTA <= 5);
                 Console.WriteLine();
-                NOTAS = NOTAS + 1;
-            } while (NOTAS <= 14);
+                ALUMNO = ALUMNO + 1;
+            } while (ALUMNO <= 14);
 
             Console.WriteLine("Que Nombre Desea Del Archivo...");
             NOMBRE = Console.ReadLine();
             // The typed name is used as it is. Characters that are not valid in a path make the
             // file calls throw, and so does a missing folder.
             RUTA = RUTA + NOMBRE + ".csv";
-            int AGREGAR = 0;
+            int COLUMNA = 0;
             do
             {
                 // AppendAllText opens and closes the file on every call and adds to any existing
                 // content. Reusing a file name therefore appends a second header and another 15
                 // rows.
-                File.AppendAllText(RUTA, TITULO[AGREGAR] + " ; ");
-                AGREGAR = AGREGAR + 1;
-            } while (AGREGAR <= 6);
+                File.AppendAllText(RUTA, TITULO[COLUMNA] + " ; ");
+                COLUMNA = COLUMNA + 1;
+            } while (COLUMNA <= 6);
             // Rows end with a bare carriage return rather than "\r\n".
             File.AppendAllText(RUTA, "\r");
-            int AGREGAR1 = 0;
+            int FILA = 0;
             do
             {
                 // Each row has a trailing ";" after the average, so it ends in an empty seventh
                 // separator.
-                File.AppendAllText(RUTA, NOMBRES[AGREGAR1] + ";");
-                int TODAS_LAS_NOTAS = 0;
+                File.AppendAllText(RUTA, NOMBRES[FILA] + ";");
+                int CADA_NOTA = 0;
                 do
                 {
                     // Decimals are written in the current culture's format. Where the decimal
                     // separator is a comma, it does not clash with the ";" separator.
-                    File.AppendAllText(RUTA, notas[TODAS_LAS_NOTAS, AGREGAR1] + ";");
-                    TODAS_LAS_NOTAS = TODAS_LAS_NOTAS + 1;
-                } while (TODAS_LAS_NOTAS <= 5);
+                    File.AppendAllText(RUTA, notas[CADA_NOTA, FILA] + ";");
+                    CADA_NOTA = CADA_NOTA + 1;
+                } while (CADA_NOTA <= 5);
                 File.AppendAllText(RUTA, "\r");
-                AGREGAR1 = AGREGAR1 + 1;
-            } while (AGREGAR1 <= 14);
+                FILA = FILA + 1;
+            } while (FILA <= 14);
             Console.WriteLine("El Archivo Ha Sido Creado...");
             Console.WriteLine("Presione Intro Para Seguir...");
             Console.ReadKey();
@@ -357,10 +357,10 @@ namespace Ejecutable_Examen
         public static void Main()
         {
       
-            int Menu = 1;
+            int OPCION = 1;
 
            // The loop ends only after option 0 has been handled.
-           while(Menu != 0) 
+           while(OPCION != 0) 
             {
                 menu();
                 Console.WriteLine("Presione Un Numero De Los Enunciados Que Le Aparecen Arriba");
@@ -368,11 +368,11 @@ namespace Ejecutable_Examen
                 Console.Write("Que Opción Desea... ");
                 // Non-numeric input throws FormatException and ends the program. A null from end
                 // of input converts to 0 and exits the loop.
-                Menu =Convert.ToInt32(Console.ReadLine());
+                OPCION =Convert.ToInt32(Console.ReadLine());
                 Console.WriteLine("************************");
                 // Numbers not listed in the menu fall through the switch and simply show the menu
                 // again.
-                switch (Menu)
+                switch (OPCION)
                 {
                     case 0:
                         {
